@@ -17,6 +17,7 @@ public class MouseEvents : MonoBehaviour
 
     public virtual void OnMouseUp()
     {
+        pow.reset();
         Power.level = 1;
         Application.LoadLevel(1);
     }
