@@ -36,7 +36,7 @@ public static class Host
                 Engine.Step();
                 Engine.Touch(TouchPhase.Ended, new Vector2(centre.x + step.x, centre.y + step.y));
                 break;
-            case "key":
+            case "key" when argument == "escape":
                 Engine.Press(KeyCode.Escape);
                 break;
             case "wait":
