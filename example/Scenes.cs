@@ -54,6 +54,7 @@ public static class Scenes
         Obj("start", 0, 1).AddComponent<MouseEvents>().pow = play;
         Obj("rate", -3, -3).AddComponent<Power>();
         Obj("stories", 3, -3).AddComponent<Power>();
+        // Ads are a service that is not rebuilt: LoadAdds puts up a blank placeholder.
         Obj("adds").AddComponent<LoadAdds>().intstAdds = Prefab("ad");
     }
 
