@@ -53,9 +53,12 @@ public static class Host
         if (!Engine.HasQuit) Engine.Step();
     }
 
+    // The active object of that name, or else the copy of the prefab of that name.
+    public static GameObject Find(string name) => GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
+
     static void Send(string name, string message)
     {
-        var target = GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
+        var target = Find(name);
         if (target == null) Engine.Out.WriteLine("no " + name);
         else target.SendMessage(message);
     }

@@ -32,7 +32,7 @@ static class Game
         foreach (var line in lines) Host.Handle(line);
     }
 
-    public static GameObject Find(string name) => GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
+    public static GameObject Find(string name) => Host.Find(name);
 
     public static string Sprite(string name) => Find(name).GetComponent<SpriteRenderer>().sprite.name;
 
