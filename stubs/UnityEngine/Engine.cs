@@ -136,13 +136,13 @@ namespace UnityEngine
                 if (body.useGravity) body.velocity += new Vector3(0, -9.81f * FrameTime, 0);
                 body.position += body.velocity * FrameTime;
             }
-            var boxes = live.Where(o => o.GetComponent<BoxCollider>() != null).ToList();
+            var boxes = live.Select(o => (box: o.GetComponent<BoxCollider>(), body: o.GetComponent<Rigidbody>() != null)).Where(b => b.box != null).ToList();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)
                 {
-                    GameObject a = boxes[i], b = boxes[j];
-                    if (a.GetComponent<Rigidbody>() == null && b.GetComponent<Rigidbody>() == null) continue;
-                    if (!Overlap(a, b)) touching.Remove((a, b));
+                    if (!boxes[i].body && !boxes[j].body) continue;
+                    GameObject a = boxes[i].box.gameObject, b = boxes[j].box.gameObject;
+                    if (!Overlap(boxes[i].box, boxes[j].box)) touching.Remove((a, b));
                     else if (touching.Add((a, b)))
                     {
                         a.SendMessage("OnCollisionEnter", new Collision { gameObject = b });
@@ -151,10 +151,9 @@ namespace UnityEngine
                 }
         }
 
-        static bool Overlap(GameObject a, GameObject b)
+        static bool Overlap(BoxCollider boxA, BoxCollider boxB)
         {
-            BoxCollider boxA = a.GetComponent<BoxCollider>(), boxB = b.GetComponent<BoxCollider>();
-            Vector3 centreA = a.transform.position + boxA.center, centreB = b.transform.position + boxB.center;
+            Vector3 centreA = boxA.transform.position + boxA.center, centreB = boxB.transform.position + boxB.center;
             return Math.Abs(centreA.x - centreB.x) * 2 < boxA.size.x + boxB.size.x
                 && Math.Abs(centreA.y - centreB.y) * 2 < boxA.size.y + boxB.size.y
                 && Math.Abs(centreA.z - centreB.z) * 2 < boxA.size.z + boxB.size.z;
