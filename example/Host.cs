@@ -9,6 +9,9 @@ public static class Host
     public static void Start(int scene)
     {
         Engine.Loader = Scenes.Build;
+        // The project's gravity: with it Force's shots for powers 10 to 70 land from x 18 to 47,
+        // across the targets' x 20 to 49.
+        Physics.gravity = new Vector3(0, -5, 0);
         Engine.Load(scene);
         Engine.Step();
     }

@@ -23,12 +23,15 @@ public static class Scenes
         return obj;
     }
 
+    // The size of a target sprite in units: the box of each ring and block of the range.
+    const float TargetSize = 2;
+
     // A prefab: an inactive template that Instantiate copies; with a box collider when it is hit.
-    static GameObject Prefab(string name, string tag = null, bool collider = false)
+    static GameObject Prefab(string name, string tag = null, bool collider = false, float size = 1)
     {
         var obj = Obj(name, tag: tag);
         obj.active = false;
-        if (collider) obj.AddComponent<BoxCollider>();
+        if (collider) obj.AddComponent<BoxCollider>().size = new Vector3(size, size, 1);
         obj.AddComponent<SpriteRenderer>().sprite = Engine.Sprite(name);
         return obj;
     }
@@ -94,8 +97,8 @@ public static class Scenes
         target.target1aPrefab = Ring("target1a", "ring");
         target.target2aPrefab = Ring("target2a", "ring2");
         target.target6aPrefab = Ring("target6a", "ring5");
-        target.target3aCubePrefab = Prefab("target3aCube", "fire_block", true);
-        target.target4aCubePrefab = Prefab("target4aCube", "hurdle", true);
+        target.target3aCubePrefab = Prefab("target3aCube", "fire_block", true, TargetSize);
+        target.target4aCubePrefab = Prefab("target4aCube", "hurdle", true, TargetSize);
 
         var power = Obj("StarPower").AddComponent<StarPower>();
         Sprite on = Engine.Sprite("starOn"), off = Engine.Sprite("starOff");
@@ -120,7 +123,7 @@ public static class Scenes
     // A target: ring2 to ring5 play their AnimationControll sprites once hit.
     static GameObject Ring(string name, string tag)
     {
-        var ring = Prefab(name, tag, true);
+        var ring = Prefab(name, tag, true, TargetSize);
         if (tag == "ring") return ring;
         var animation = ring.AddComponent<AnimationControll>();
         animation.framesPerSecond = 5;

@@ -79,12 +79,22 @@ public class RangeTests
         Assert.InRange(GameObject.Find("Main Camera").transform.position.x, rocky.transform.position.x - 0.2f, rocky.transform.position.x);
     }
 
-    [Fact]
-    public void AHitRingScoresAndTheNextTargetIsBuilt()
+    // Starts the range again until its first target stands where it should, as a player can by
+    // playing a new game.
+    static void StartWithTarget(System.Func<float, bool> where)
     {
-        Game.Start(1, 1);
-        Game.Run("wait 1");
-        FireAt("target1");
+        do
+        {
+            Game.Start(1, 1);
+            Game.Run("wait 1");
+        } while (!where(View.fireLocation));
+    }
+
+    [Fact]
+    public void AnAimedShotHitsTheRingAndTheNextTargetIsBuilt()
+    {
+        StartWithTarget(x => x >= 35 && x <= 37); // where power 40 lands
+        Game.Run("click fire", "wait 9");
         Assert.Equal((2, 11, 1000), (Target.targetNumber, Stars.lives, Stars.score));
         Assert.Equal(1, Count("rocky_win"));
         Game.Run("wait 2");
@@ -152,11 +162,9 @@ public class RangeTests
     [Fact]
     public void EachTwoLivesLostDropALifeStar()
     {
-        Game.Start(1, 1);
+        StartWithTarget(x => x < 34 || x > 38); // out of power 40's reach
         Assert.All(Enumerable.Range(1, 5), i => Assert.Equal(4.95f, Game.Find("lifeStar" + i).transform.position.y));
-        Game.Run("wait 1");
-        FireAt("ground");
-        Game.Run("wait 2.1", "click fire", "wait 0.04"); // the ground now lies where the rocky starts
+        Game.Run("click fire", "wait 11", "click fire", "wait 11");
         Assert.Equal(8, Stars.lives);
         Assert.Equal(0, Count("lifeStar1"));
         Assert.Equal(4, Enumerable.Range(2, 4).Sum(i => Count("lifeStar" + i)));

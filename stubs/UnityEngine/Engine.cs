@@ -69,7 +69,7 @@ namespace UnityEngine
                 Call(behaviour, "Start", null);
             }
             Send("FixedUpdate");
-            Physics();
+            Simulate();
             Send("Update");
             foreach (var coroutine in coroutines.ToList()) Resume(coroutine);
             draws.Clear();
@@ -128,12 +128,12 @@ namespace UnityEngine
                 if (behaviour.started && behaviour.gameObject.active) Call(behaviour, name, null);
         }
 
-        static void Physics()
+        static void Simulate()
         {
             var live = objects.Where(o => o.active).ToList();
             foreach (var body in live.Select(o => o.GetComponent<Rigidbody>()).Where(r => r != null))
             {
-                if (body.useGravity) body.velocity += new Vector3(0, -9.81f * FrameTime, 0);
+                if (body.useGravity) body.velocity += Physics.gravity * FrameTime;
                 body.position += body.velocity * FrameTime;
             }
             var boxes = live.Select(o => (box: o.GetComponent<BoxCollider>(), body: o.GetComponent<Rigidbody>() != null)).Where(b => b.box != null).ToList();

@@ -38,6 +38,12 @@ namespace UnityEngine
         public static Touch[] touches => Engine.touches.ToArray();
     }
 
+    // Unity's physics settings: the gravity is a project setting, which the host sets.
+    public static class Physics
+    {
+        public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
+    }
+
     public static class Application
     {
         public static int loadedLevel { get; internal set; }
