@@ -37,6 +37,7 @@ public class Power : MonoBehaviour {
 		AnimationControll.boardAnim=false;
 	    AnimationControll.ballAnim=false;
 		Target.targetNumber=1;
+		View.levelLoad=true;
 	}
 
 	public virtual void Update () {
@@ -45,7 +46,7 @@ public class Power : MonoBehaviour {
 	
 	public virtual void OnMouseDown () {	
 		if (this.gameObject.tag=="back") Application.LoadLevel (0);
-		if (this.gameObject.tag=="play") Application.LoadLevel (6);
+		if (this.gameObject.tag=="play") {reset();Application.LoadLevel (6);}
 		if ((this.gameObject.tag=="rocky_up")) 	{rockyFlying.upFlag=true;rockyFlying.downFlag=false;}
 		if ((this.gameObject.tag=="rocky_down")) 		{rockyFlying.downFlag=true;rockyFlying.upFlag=false;}
 		if (this.gameObject.tag=="retry") {

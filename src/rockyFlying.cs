@@ -657,6 +657,7 @@ public class Swipe : MonoBehaviour
 				{
 					startPos = touch.position;
 					startTime = Time.time;
+					moving = false;
 					break;
 				}
 

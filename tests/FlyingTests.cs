@@ -215,7 +215,7 @@ public class FlyingTests
     {
         Game.Start(6);
         rockyFlying.upFlag = rockyFlying.downFlag = false;
-        Game.Run("swipe " + direction);
+        Game.Run(up ? "swipe down" : "swipe up", "swipe " + direction); // each swipe counts
         Assert.Equal((up, !up), (rockyFlying.upFlag, rockyFlying.downFlag));
     }
 }

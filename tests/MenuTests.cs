@@ -10,6 +10,7 @@ public class MenuTests
         Target.targetNumber = 4;
         Stars.score = 300;
         Stars.lives = 0;
+        View.levelLoad = false; // as a won range leaves it
         Game.Run("wait 0.12");
         Assert.Equal(2, Application.loadedLevel);
         Game.Run("click back", "click start", "wait 1");
@@ -17,6 +18,10 @@ public class MenuTests
         Assert.Equal((10, 0, 1, 100), (Stars.lives, Stars.score, Target.targetNumber, Score.health));
         Game.Run("click fire");
         Assert.NotNull(Game.Find("rocky"));
+        Game.Run("wait 11");
+        Target.targetNumber = 7; // the new game wins the range again at target 7
+        Game.Run("click view", "wait 6");
+        Assert.Equal(3, Application.loadedLevel);
     }
 
     [Fact]
@@ -26,7 +31,8 @@ public class MenuTests
         Assert.NotNull(Game.Find("ad"));
         Game.Run("click rate", "click stories");
         Assert.Equal(2, Game.Output.ToString().Split("open http://play.google.com/store/search?q=").Length - 1);
-        Game.Run("click play");
+        Stars.lives = 0; // left by a game over
+        Game.Run("click play", "wait 2");
         Assert.Equal(6, Application.loadedLevel);
     }
 
