@@ -214,7 +214,6 @@ public class FlyingTests
     public void FreeFlightSwipesSetTheFlags(string direction, bool up)
     {
         Game.Start(6);
-        rockyFlying.upFlag = rockyFlying.downFlag = false;
         Game.Run(up ? "swipe down" : "swipe up", "swipe " + direction); // each swipe counts
         Assert.Equal((up, !up), (rockyFlying.upFlag, rockyFlying.downFlag));
     }
