@@ -123,10 +123,7 @@ public class Target : MonoBehaviour
 	public IEnumerator destoyRing(){	
 		View.targetFlag = true;
 		yield return new WaitForSeconds(2);
-		Destroy(GameObject.FindGameObjectWithTag("hurdle"));
-		Destroy(GameObject.FindGameObjectWithTag("hurdle"));
-		Destroy(GameObject.FindGameObjectWithTag("hurdle"));
-		Destroy(GameObject.FindGameObjectWithTag("hurdle"));
+		foreach(GameObject hurdle in GameObject.FindGameObjectsWithTag("hurdle")) Destroy(hurdle);
 		// Each stored object is destroyed only if it still exists, so one already gone is skipped.
 		if((target as Object) != null){
 			Destroy(target as Object);

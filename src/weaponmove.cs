@@ -1,6 +1,6 @@
 /*
  * Rotates an object tagged cannon about the z axis by angle1 each frame, but only while angle1 is
- * strictly between 0 and 90, and stores the x component of the resulting rotation in the static
+ * strictly between 0 and 90, and stores the z component of the resulting rotation in the static
  * powerValue.
  */
 using UnityEngine;
@@ -34,7 +34,7 @@ public class WeaponMove : MonoBehaviour
 			
 				}else{
 				gameObject.transform.rotation = Quaternion.AngleAxis(angle1, Vector3.forward);
-				powerValue = gameObject.transform.rotation.x;
+				powerValue = gameObject.transform.rotation.z;
 			}
 		}
 	}

@@ -33,7 +33,7 @@ public class RangeTests
         Game.Start(1, 1);
         Assert.Equal(Quaternion.Euler(0, 0, Power.angel), Game.Find("cannon").transform.rotation);
         Assert.Equal(Quaternion.AngleAxis(30, Vector3.forward), Game.Find("hunter").transform.rotation);
-        Assert.Equal(0, WeaponMove.powerValue);
+        Assert.Equal(0.2588, WeaponMove.powerValue, 4); // the z of a 30 degree turn about z
         Assert.Equal(new Vector3(-6, -2.5f, 0), AimKids.kidsGun);
         var hunter = Game.Find("hunter");
         hunter.GetComponent<WeaponMove>().angle1 = 90;
@@ -94,6 +94,8 @@ public class RangeTests
     public void AnAimedShotHitsTheRingAndTheNextTargetIsBuilt()
     {
         StartWithTarget(x => x >= 35 && x <= 37); // where power 40 lands
+        var hurdle = Game.Find("Target").GetComponent<Target>().target4aCubePrefab; // two hurdles a scene holds
+        for (int i = 0; i < 2; i++) Object.Instantiate(hurdle, new Vector3(-20, 5 * i, 0), Quaternion.identity);
         Game.Run("click fire", "wait 9");
         Assert.Equal((2, 11, 1000), (Target.targetNumber, Stars.lives, Stars.score));
         Assert.Equal(1, Count("rocky_win"));
@@ -101,7 +103,7 @@ public class RangeTests
         Assert.Equal(0, Count("rocky"));
         Assert.Equal(0, GameObject.Find("Main Camera").transform.position.x);
         Game.Run("wait 2");
-        Assert.Equal(0, Count("target1"));
+        Assert.Equal((0, 0), (Count("target1"), Count("target4aCube")));
         Assert.Equal(1, Count("target"));
         Game.Run("click fire");
         Assert.Equal(1, Count("rocky"));

@@ -91,6 +91,8 @@ namespace UnityEngine
 
         public static GameObject FindGameObjectWithTag(string tag) => Engine.objects.FirstOrDefault(o => o.active && o.tag == tag);
 
+        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.objects.Where(o => o.active && o.tag == tag).ToArray();
+
         public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
     }
 
