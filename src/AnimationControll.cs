@@ -62,7 +62,7 @@ public class AnimationControll : MonoBehaviour
                 index = (int)(Time.timeSinceLevelLoad * framesPerSecond);
                 index %= ((Array)sprites).Length;
                 ((SpriteRenderer)(object)GetComponent(typeof(SpriteRenderer))).sprite = sprites[index];
-                tabAnim = false;
+                ballAnim = false;
             }
         }
     }

@@ -190,7 +190,7 @@ public class RockyFlying2 : MonoBehaviour {
 			
 		}
 	public virtual void createBallon () {
-		int rr = UnityEngine.Random.RandomRange (1,6);
+		int rr = UnityEngine.Random.RandomRange (1,7);
 		if (balllon1==null)  {
 			
 			int x=rr;
