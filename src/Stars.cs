@@ -84,8 +84,7 @@ public class Stars : MonoBehaviour
 
 	public virtual void Update()
 	{
-		int num = lives;
-		switch (num)
+		switch (lives)
 		{
 			case 10:
 			{
@@ -150,13 +149,13 @@ public class Stars : MonoBehaviour
 	{
 		if (!RuntimeServices.EqualityOperator(star1, null))
 		{
-			object obj = star1;
-			if (!(obj is UnityEngine.Object))
+			object starObject = star1;
+			if (!(starObject is UnityEngine.Object))
 			{
-				obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.Object));
+				starObject = RuntimeServices.Coerce(starObject, typeof(UnityEngine.Object));
 			}
 
-			UnityEngine.Object.Destroy((UnityEngine.Object)obj);
+			UnityEngine.Object.Destroy((UnityEngine.Object)starObject);
 		}
 	}
 
@@ -164,13 +163,13 @@ public class Stars : MonoBehaviour
 	{
 		if (!RuntimeServices.EqualityOperator(star2, null))
 		{
-			object obj = star2;
-			if (!(obj is UnityEngine.Object))
+			object starObject = star2;
+			if (!(starObject is UnityEngine.Object))
 			{
-				obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.Object));
+				starObject = RuntimeServices.Coerce(starObject, typeof(UnityEngine.Object));
 			}
 
-			UnityEngine.Object.Destroy((UnityEngine.Object)obj);
+			UnityEngine.Object.Destroy((UnityEngine.Object)starObject);
 		}
 	}
 
@@ -178,13 +177,13 @@ public class Stars : MonoBehaviour
 	{
 		if (!RuntimeServices.EqualityOperator(star3, null))
 		{
-			object obj = star3;
-			if (!(obj is UnityEngine.Object))
+			object starObject = star3;
+			if (!(starObject is UnityEngine.Object))
 			{
-				obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.Object));
+				starObject = RuntimeServices.Coerce(starObject, typeof(UnityEngine.Object));
 			}
 
-			UnityEngine.Object.Destroy((UnityEngine.Object)obj);
+			UnityEngine.Object.Destroy((UnityEngine.Object)starObject);
 		}
 	}
 
@@ -192,13 +191,13 @@ public class Stars : MonoBehaviour
 	{
 		if (!RuntimeServices.EqualityOperator(star4, null))
 		{
-			object obj = star4;
-			if (!(obj is UnityEngine.Object))
+			object starObject = star4;
+			if (!(starObject is UnityEngine.Object))
 			{
-				obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.Object));
+				starObject = RuntimeServices.Coerce(starObject, typeof(UnityEngine.Object));
 			}
 
-			UnityEngine.Object.Destroy((UnityEngine.Object)obj);
+			UnityEngine.Object.Destroy((UnityEngine.Object)starObject);
 		}
 	}
 
@@ -206,13 +205,13 @@ public class Stars : MonoBehaviour
 	{
 		if (!RuntimeServices.EqualityOperator(star5, null))
 		{
-			object obj = star5;
-			if (!(obj is UnityEngine.Object))
+			object starObject = star5;
+			if (!(starObject is UnityEngine.Object))
 			{
-				obj = RuntimeServices.Coerce(obj, typeof(UnityEngine.Object));
+				starObject = RuntimeServices.Coerce(starObject, typeof(UnityEngine.Object));
 			}
 
-			UnityEngine.Object.Destroy((UnityEngine.Object)obj);
+			UnityEngine.Object.Destroy((UnityEngine.Object)starObject);
 		}
 	}
 

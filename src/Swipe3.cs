@@ -31,18 +31,16 @@ public class Swipe3 : MonoBehaviour
 		if (Input.touchCount > 0)
 		{
 			Touch[] touches = Input.touches;
-			int num = 0;
-			int num2 = touches.Length;
-			for (; num < num2; num++)
+			for (int touchIndex = 0; touchIndex < touches.Length; touchIndex++)
 			{
-				TouchPhase phase = touches[num].phase;
+				TouchPhase phase = touches[touchIndex].phase;
 				switch (phase)
 				{
 					case TouchPhase.Began:
 					{
 						isSwipe = true;
 						fingerStartTime = Time.time;
-						fingerStartPos = touches[num].position;
+						fingerStartPos = touches[touchIndex].position;
 						break;
 					}
 
@@ -54,27 +52,27 @@ public class Swipe3 : MonoBehaviour
 
 					case TouchPhase.Ended:
 					{
-						float num3 = Time.time - fingerStartTime;
-						float num4 = (touches[num].position - fingerStartPos).magnitude;
-						if (!isSwipe || !(num3 < maxSwipeTime) || !(num4 > minSwipeDist))
+						float gestureTime = Time.time - fingerStartTime;
+						float gestureDistance = (touches[touchIndex].position - fingerStartPos).magnitude;
+						if (!isSwipe || !(gestureTime < maxSwipeTime) || !(gestureDistance > minSwipeDist))
 						{
 							break;
 						}
 
-						Vector2 vector = touches[num].position - fingerStartPos;
-						Vector2 vector2 = Vector2.zero;
-						if (Mathf.Abs(vector.x) > Mathf.Abs(vector.y))
+						Vector2 swipeDelta = touches[touchIndex].position - fingerStartPos;
+						Vector2 swipeDirection = Vector2.zero;
+						if (Mathf.Abs(swipeDelta.x) > Mathf.Abs(swipeDelta.y))
 						{
-							vector2 = Vector2.right * Mathf.Sign(vector.x);
+							swipeDirection = Vector2.right * Mathf.Sign(swipeDelta.x);
 						}
 						else
 						{
-							vector2 = Vector2.up * Mathf.Sign(vector.y);
+							swipeDirection = Vector2.up * Mathf.Sign(swipeDelta.y);
 						}
 
-						if (vector2.y != 0)
+						if (swipeDirection.y != 0)
 						{
-							if (vector2.y > 0)
+							if (swipeDirection.y > 0)
 							{
 								rockyFlying.upFlag = true;
 								rockyFlying.downFlag = false;
