@@ -40,8 +40,8 @@ public class AnimationControll : MonoBehaviour
             {
                 index = 0;
                 index = (int)(Time.timeSinceLevelLoad * framesPerSecond);
-                index %= ((Array)sprites).Length;
-                ((SpriteRenderer)(object)GetComponent(typeof(SpriteRenderer))).sprite = sprites[index];
+                index %= sprites.Length;
+                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprites[index];
                 tabAnim = false;
                 return;
             }
@@ -51,8 +51,8 @@ public class AnimationControll : MonoBehaviour
         {
             index = 0;
             index = (int)(Time.timeSinceLevelLoad * framesPerSecond);
-            index %= ((Array)sprites).Length;
-            ((SpriteRenderer)(object)GetComponent(typeof(SpriteRenderer))).sprite = sprites[index];
+            index %= sprites.Length;
+            ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprites[index];
         }
         else
         {
@@ -60,8 +60,8 @@ public class AnimationControll : MonoBehaviour
             {
                 index = 0;
                 index = (int)(Time.timeSinceLevelLoad * framesPerSecond);
-                index %= ((Array)sprites).Length;
-                ((SpriteRenderer)(object)GetComponent(typeof(SpriteRenderer))).sprite = sprites[index];
+                index %= sprites.Length;
+                ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprites[index];
                 ballAnim = false;
             }
         }

@@ -26,7 +26,7 @@ public class Balloon : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision collision)
     {
-        ((SpriteRenderer)(object)GetComponent(typeof(SpriteRenderer))).sprite = sprites_flying[index];
+        ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprites_flying[index];
         audio.Play();
         StartCoroutine_Auto(delay());
     }

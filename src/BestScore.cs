@@ -60,7 +60,7 @@ public class BestScore : MonoBehaviour
 
     public virtual IEnumerator topA()
     {
-        top = (GameObject)(object)UnityEngine.Object.Instantiate(topP, new Vector3(0, 3.25f, 0), Quaternion.identity);
+        top = (GameObject)UnityEngine.Object.Instantiate(topP, new Vector3(0, 3.25f, 0), Quaternion.identity);
         yield return new WaitForSeconds(3);
         UnityEngine.Object.Destroy(top);
     }

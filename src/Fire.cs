@@ -40,7 +40,7 @@ public class Fire : MonoBehaviour
             Vector3 dummyPosition = GameObject.FindGameObjectWithTag("dummyRocky").transform.position;
             dummyPosition.z = dummyDepth;
             GameObject.FindGameObjectWithTag("dummyRocky").transform.position = dummyPosition;
-            rocky = (GameObject)(object)UnityEngine.Object.Instantiate(rockyPrefab, new Vector3(AimKids.kidsGun.x, AimKids.kidsGun.y + 0.5f, 0), Quaternion.Euler(0, 0, Power.angel + 10));
+            rocky = (GameObject)UnityEngine.Object.Instantiate(rockyPrefab, new Vector3(AimKids.kidsGun.x, AimKids.kidsGun.y + 0.5f, 0), Quaternion.Euler(0, 0, Power.angel + 10));
             audio.Play();
             float smokeShownDepth = -0.5f;
             Vector3 smokePosition = GameObject.FindGameObjectWithTag("smoke").transform.position;

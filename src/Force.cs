@@ -90,8 +90,8 @@ public class Force : MonoBehaviour
 
         previous = current;
         float frame = Time.timeSinceLevelLoad * framesPerSecond;
-        frame %= ((Array)sprites_flying).Length;
-        ((SpriteRenderer)(object)GetComponent(typeof(SpriteRenderer))).sprite = sprites_flying[(int)frame];
+        frame %= sprites_flying.Length;
+        ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprites_flying[(int)frame];
         if (destroyFlag == isSet)
         {
             StartCoroutine_Auto(delayDestroy());
@@ -129,7 +129,7 @@ public class Force : MonoBehaviour
             Stars.lives++;
             if (RuntimeServices.EqualityOperator(rocky, null))
             {
-                rocky = (GameObject)(object)UnityEngine.Object.Instantiate(rocky_win, new Vector3(gameObject.transform.position.x + 3, -2.23f, 0), Quaternion.identity);
+                rocky = (GameObject)UnityEngine.Object.Instantiate(rocky_win, new Vector3(gameObject.transform.position.x + 3, -2.23f, 0), Quaternion.identity);
                 View.targetFlag = false;
                 Stars.score += 1000;
             }
@@ -143,7 +143,7 @@ public class Force : MonoBehaviour
                 Stars.lives += 2;
                 if (RuntimeServices.EqualityOperator(rocky, null))
                 {
-                    rocky = (GameObject)(object)UnityEngine.Object.Instantiate(rocky_win_tub, new Vector3(gameObject.transform.position.x, -1, 0), Quaternion.identity);
+                    rocky = (GameObject)UnityEngine.Object.Instantiate(rocky_win_tub, new Vector3(gameObject.transform.position.x, -1, 0), Quaternion.identity);
                     View.targetFlag = false;
                     Stars.score += 1000;
                 }
@@ -174,7 +174,7 @@ public class Force : MonoBehaviour
                         {
                             if (Stars.score >= 100) Stars.score -= 100;
                             if (Stars.lives > 0) Stars.lives--;
-                            if (RuntimeServices.EqualityOperator(rocky, null)) rocky = (GameObject)(object)UnityEngine.Object.Instantiate(rocky_fail, new Vector3(gameObject.transform.position.x + 1, -3, 0), Quaternion.identity);
+                            if (RuntimeServices.EqualityOperator(rocky, null)) rocky = (GameObject)UnityEngine.Object.Instantiate(rocky_fail, new Vector3(gameObject.transform.position.x + 1, -3, 0), Quaternion.identity);
                         }
                         else
                         {
@@ -182,7 +182,7 @@ public class Force : MonoBehaviour
                             {
                                 if (Stars.score >= 300) Stars.score -= 300;
                                 if (Stars.lives > 0) Stars.lives--;
-                                if (RuntimeServices.EqualityOperator(rocky, null)) rocky = (GameObject)(object)UnityEngine.Object.Instantiate(rocky_fire, new Vector3(gameObject.transform.position.x + 3, -2, 0), Quaternion.identity);
+                                if (RuntimeServices.EqualityOperator(rocky, null)) rocky = (GameObject)UnityEngine.Object.Instantiate(rocky_fire, new Vector3(gameObject.transform.position.x + 3, -2, 0), Quaternion.identity);
                             }
                             else
                             {
@@ -190,7 +190,7 @@ public class Force : MonoBehaviour
                                 {
                                     if (Stars.score >= 300) Stars.score -= 300;
                                     if (Stars.lives > 0) Stars.lives--;
-                                    if (RuntimeServices.EqualityOperator(rocky, null)) rocky = (GameObject)(object)UnityEngine.Object.Instantiate(rocky_smashP, new Vector3(gameObject.transform.position.x - 0.8f, gameObject.transform.position.y, 0), Quaternion.identity);
+                                    if (RuntimeServices.EqualityOperator(rocky, null)) rocky = (GameObject)UnityEngine.Object.Instantiate(rocky_smashP, new Vector3(gameObject.transform.position.x - 0.8f, gameObject.transform.position.y, 0), Quaternion.identity);
                                 }
                             }
                         }

@@ -220,7 +220,7 @@ public class LiveJet : MonoBehaviour
     {
         if (star1 == null)
         {
-            star1 = (GameObject)(object)UnityEngine.Object.Instantiate(star1Prefab, new Vector3(-0.42f, -4, 0), Quaternion.identity);
+            star1 = (GameObject)UnityEngine.Object.Instantiate(star1Prefab, new Vector3(-0.42f, -4, 0), Quaternion.identity);
         }
     }
 
@@ -228,7 +228,7 @@ public class LiveJet : MonoBehaviour
     {
         if (star2 == null)
         {
-            star2 = (GameObject)(object)UnityEngine.Object.Instantiate(star2Prefab, new Vector3(-1.27f, -4, 0), Quaternion.identity);
+            star2 = (GameObject)UnityEngine.Object.Instantiate(star2Prefab, new Vector3(-1.27f, -4, 0), Quaternion.identity);
         }
     }
 
@@ -236,7 +236,7 @@ public class LiveJet : MonoBehaviour
     {
         if (star3 == null)
         {
-            star3 = (GameObject)(object)UnityEngine.Object.Instantiate(star3Prefab, new Vector3(-2.15f, -4, 0), Quaternion.identity);
+            star3 = (GameObject)UnityEngine.Object.Instantiate(star3Prefab, new Vector3(-2.15f, -4, 0), Quaternion.identity);
         }
     }
 
@@ -244,7 +244,7 @@ public class LiveJet : MonoBehaviour
     {
         if (star4 == null)
         {
-            star4 = (GameObject)(object)UnityEngine.Object.Instantiate(star4Prefab, new Vector3(-2.97f, -4, 0), Quaternion.identity);
+            star4 = (GameObject)UnityEngine.Object.Instantiate(star4Prefab, new Vector3(-2.97f, -4, 0), Quaternion.identity);
         }
     }
 
@@ -252,7 +252,7 @@ public class LiveJet : MonoBehaviour
     {
         if (star5 == null)
         {
-            star5 = (GameObject)(object)UnityEngine.Object.Instantiate(star5Prefab, new Vector3(-3.77f, -4, 0), Quaternion.identity);
+            star5 = (GameObject)UnityEngine.Object.Instantiate(star5Prefab, new Vector3(-3.77f, -4, 0), Quaternion.identity);
         }
     }
 

@@ -13,14 +13,14 @@ public class LoadAdds : MonoBehaviour
     {
         if (RuntimeServices.EqualityOperator(add, null))
         {
-            add = (GameObject)(object)UnityEngine.Object.Instantiate(intstAdds, new Vector3(0, 0, 0), Quaternion.identity);
+            add = (GameObject)UnityEngine.Object.Instantiate(intstAdds, new Vector3(0, 0, 0), Quaternion.identity);
         }
         else
         {
             object addObject = add;
             if (!(addObject is UnityEngine.Object)) addObject = RuntimeServices.Coerce(addObject, typeof(UnityEngine.Object));
             UnityEngine.Object.Destroy((UnityEngine.Object)addObject);
-            add = (GameObject)(object)UnityEngine.Object.Instantiate(intstAdds, new Vector3(0, 0, 0), Quaternion.identity);
+            add = (GameObject)UnityEngine.Object.Instantiate(intstAdds, new Vector3(0, 0, 0), Quaternion.identity);
         }
     }
 

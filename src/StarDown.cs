@@ -152,37 +152,37 @@ public class StarDown : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		if (((Component)this).gameObject.tag == "star10")
+		if (gameObject.tag == "star10")
 		{
 			Power.power = 10;
 		}
 
-		if (((Component)this).gameObject.tag == "star20")
+		if (gameObject.tag == "star20")
 		{
 			Power.power = 20;
 		}
 
-		if (((Component)this).gameObject.tag == "star30")
+		if (gameObject.tag == "star30")
 		{
 			Power.power = 30;
 		}
 
-		if (((Component)this).gameObject.tag == "star40")
+		if (gameObject.tag == "star40")
 		{
 			Power.power = 40;
 		}
 
-		if (((Component)this).gameObject.tag == "star50")
+		if (gameObject.tag == "star50")
 		{
 			Power.power = 50;
 		}
 
-		if (((Component)this).gameObject.tag == "star60")
+		if (gameObject.tag == "star60")
 		{
 			Power.power = 60;
 		}
 
-		if (((Component)this).gameObject.tag == "star70")
+		if (gameObject.tag == "star70")
 		{
 			Power.power = 70;
 		}

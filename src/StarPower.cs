@@ -60,37 +60,37 @@ public class StarPower : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		if (((Component)this).gameObject.tag == "star10")
+		if (gameObject.tag == "star10")
 		{
 			Power.power = 10;
 		}
 
-		if (((Component)this).gameObject.tag == "star20")
+		if (gameObject.tag == "star20")
 		{
 			Power.power = 20;
 		}
 
-		if (((Component)this).gameObject.tag == "star30")
+		if (gameObject.tag == "star30")
 		{
 			Power.power = 30;
 		}
 
-		if (((Component)this).gameObject.tag == "star40")
+		if (gameObject.tag == "star40")
 		{
 			Power.power = 40;
 		}
 
-		if (((Component)this).gameObject.tag == "star50")
+		if (gameObject.tag == "star50")
 		{
 			Power.power = 50;
 		}
 
-		if (((Component)this).gameObject.tag == "star60")
+		if (gameObject.tag == "star60")
 		{
 			Power.power = 60;
 		}
 
-		if (((Component)this).gameObject.tag == "star70")
+		if (gameObject.tag == "star70")
 		{
 			Power.power = 70;
 		}
@@ -100,7 +100,7 @@ public class StarPower : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star1, null))
 		{
-			star1 = (GameObject)UnityEngine.Object.Instantiate(star1Prefab, new Vector3(4.81f, -3.95f, (float)0), Quaternion.identity);
+			star1 = (GameObject)UnityEngine.Object.Instantiate(star1Prefab, new Vector3(4.81f, -3.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -108,7 +108,7 @@ public class StarPower : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star2, null))
 		{
-			star2 = (GameObject)UnityEngine.Object.Instantiate(star2Prefab, new Vector3(5.24f, -3.95f, (float)0), Quaternion.identity);
+			star2 = (GameObject)UnityEngine.Object.Instantiate(star2Prefab, new Vector3(5.24f, -3.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -116,7 +116,7 @@ public class StarPower : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star3, null))
 		{
-			star3 = (GameObject)UnityEngine.Object.Instantiate(star3Prefab, new Vector3(5.69f, -3.95f, (float)0), Quaternion.identity);
+			star3 = (GameObject)UnityEngine.Object.Instantiate(star3Prefab, new Vector3(5.69f, -3.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -124,7 +124,7 @@ public class StarPower : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star4, null))
 		{
-			star4 = (GameObject)UnityEngine.Object.Instantiate(star4Prefab, new Vector3(6.12f, -3.95f, (float)0), Quaternion.identity);
+			star4 = (GameObject)UnityEngine.Object.Instantiate(star4Prefab, new Vector3(6.12f, -3.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -132,7 +132,7 @@ public class StarPower : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star5, null))
 		{
-			star5 = (GameObject)UnityEngine.Object.Instantiate(star5Prefab, new Vector3(6.58f, -3.95f, (float)0), Quaternion.identity);
+			star5 = (GameObject)UnityEngine.Object.Instantiate(star5Prefab, new Vector3(6.58f, -3.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -140,7 +140,7 @@ public class StarPower : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star6, null))
 		{
-			star6 = (GameObject)UnityEngine.Object.Instantiate(star6Prefab, new Vector3(7.02f, -3.95f, (float)0), Quaternion.identity);
+			star6 = (GameObject)UnityEngine.Object.Instantiate(star6Prefab, new Vector3(7.02f, -3.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -148,7 +148,7 @@ public class StarPower : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star7, null))
 		{
-			star7 = (GameObject)UnityEngine.Object.Instantiate(star7Prefab, new Vector3(7.46f, -3.95f, (float)0), Quaternion.identity);
+			star7 = (GameObject)UnityEngine.Object.Instantiate(star7Prefab, new Vector3(7.46f, -3.95f, 0), Quaternion.identity);
 		}
 	}
 

@@ -219,7 +219,7 @@ public class Stars : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star1, null))
 		{
-			star1 = (GameObject)UnityEngine.Object.Instantiate(star1Prefab, new Vector3(-0.42f, 4.95f, (float)0), Quaternion.identity);
+			star1 = (GameObject)UnityEngine.Object.Instantiate(star1Prefab, new Vector3(-0.42f, 4.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -227,7 +227,7 @@ public class Stars : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star2, null))
 		{
-			star2 = (GameObject)UnityEngine.Object.Instantiate(star2Prefab, new Vector3(-1.27f, 4.95f, (float)0), Quaternion.identity);
+			star2 = (GameObject)UnityEngine.Object.Instantiate(star2Prefab, new Vector3(-1.27f, 4.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -235,7 +235,7 @@ public class Stars : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star3, null))
 		{
-			star3 = (GameObject)UnityEngine.Object.Instantiate(star3Prefab, new Vector3(-2.15f, 4.95f, (float)0), Quaternion.identity);
+			star3 = (GameObject)UnityEngine.Object.Instantiate(star3Prefab, new Vector3(-2.15f, 4.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -243,7 +243,7 @@ public class Stars : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star4, null))
 		{
-			star4 = (GameObject)UnityEngine.Object.Instantiate(star4Prefab, new Vector3(-2.97f, 4.95f, (float)0), Quaternion.identity);
+			star4 = (GameObject)UnityEngine.Object.Instantiate(star4Prefab, new Vector3(-2.97f, 4.95f, 0), Quaternion.identity);
 		}
 	}
 
@@ -251,7 +251,7 @@ public class Stars : MonoBehaviour
 	{
 		if (RuntimeServices.EqualityOperator(star5, null))
 		{
-			star5 = (GameObject)UnityEngine.Object.Instantiate(star5Prefab, new Vector3(-3.77f, 4.95f, (float)0), Quaternion.identity);
+			star5 = (GameObject)UnityEngine.Object.Instantiate(star5Prefab, new Vector3(-3.77f, 4.95f, 0), Quaternion.identity);
 		}
 	}
 

@@ -62,28 +62,28 @@ public class Swipe : MonoBehaviour
 				{
 					float swipeTime = Time.time - startTime;
 					float swipeDistance = (touch.position - startPos).magnitude;
-					if (Mathf.Abs(touch.position.x - startPos.x) < comfortZoneVerticalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.y - startPos.y) > 0 && !moving && ((Component)this).transform.position.z < 3 && allowGoUp)
+					if (Mathf.Abs(touch.position.x - startPos.x) < comfortZoneVerticalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.y - startPos.y) > 0 && !moving && transform.position.z < 3 && allowGoUp)
 					{
 						moving = true;
 						rockyFlying.upFlag = true;
 						rockyFlying.downFlag = false;
 					}
 
-					if (Mathf.Abs(touch.position.x - startPos.x) < comfortZoneVerticalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.y - startPos.y) < 0 && !moving && ((Component)this).transform.position.z > -3 && allowGoDown)
+					if (Mathf.Abs(touch.position.x - startPos.x) < comfortZoneVerticalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.y - startPos.y) < 0 && !moving && transform.position.z > -3 && allowGoDown)
 					{
 						moving = true;
 						rockyFlying.downFlag = true;
 						rockyFlying.upFlag = false;
 					}
 
-					if (Mathf.Abs(touch.position.y - startPos.y) < comfortZoneHorizontalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.x - startPos.x) < 0 && !moving && ((Component)this).transform.position.x > -2 && allowGoLeft)
+					if (Mathf.Abs(touch.position.y - startPos.y) < comfortZoneHorizontalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.x - startPos.x) < 0 && !moving && transform.position.x > -2 && allowGoLeft)
 					{
 						moving = true;
 						rockyFlying.upFlag = true;
 						rockyFlying.downFlag = false;
 					}
 
-					if (Mathf.Abs(touch.position.y - startPos.y) < comfortZoneHorizontalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.x - startPos.x) > 0 && !moving && ((Component)this).transform.position.x < 2 && allowGoRight)
+					if (Mathf.Abs(touch.position.y - startPos.y) < comfortZoneHorizontalSwipe && swipeTime < maxSwipeTime && swipeDistance > minSwipeDistance && Mathf.Sign(touch.position.x - startPos.x) > 0 && !moving && transform.position.x < 2 && allowGoRight)
 					{
 						rockyFlying.downFlag = true;
 						rockyFlying.upFlag = false;
