@@ -33,8 +33,7 @@ public class AnimationControll : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isSet = true;
-        if (tabAnim == isSet)
+        if (tabAnim)
         {
             if ((gameObject.tag == "ring2" || gameObject.tag == "ring3"))
             {
@@ -47,7 +46,7 @@ public class AnimationControll : MonoBehaviour
             }
         }
 
-        if (boardAnim == isSet && gameObject.tag == "ring4")
+        if (boardAnim && gameObject.tag == "ring4")
         {
             index = 0;
             index = (int)(Time.timeSinceLevelLoad * framesPerSecond);
@@ -56,7 +55,7 @@ public class AnimationControll : MonoBehaviour
         }
         else
         {
-            if (ballAnim == isSet && gameObject.tag == "ring5")
+            if (ballAnim && gameObject.tag == "ring5")
             {
                 index = 0;
                 index = (int)(Time.timeSinceLevelLoad * framesPerSecond);

@@ -25,8 +25,7 @@ public class Fire : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isSet = true;
-        if (Force.destroyRockey == isSet)
+        if (Force.destroyRockey)
         {
             StartCoroutine_Auto(destroy());
         }
@@ -36,21 +35,18 @@ public class Fire : MonoBehaviour
     {
         if (RuntimeServices.EqualityOperator(rocky, null))
         {
-            int dummyDepth = -10;
             Vector3 dummyPosition = GameObject.FindGameObjectWithTag("dummyRocky").transform.position;
-            dummyPosition.z = dummyDepth;
+            dummyPosition.z = -10;
             GameObject.FindGameObjectWithTag("dummyRocky").transform.position = dummyPosition;
             rocky = (GameObject)UnityEngine.Object.Instantiate(rockyPrefab, new Vector3(AimKids.kidsGun.x, AimKids.kidsGun.y + 0.5f, 0), Quaternion.Euler(0, 0, Power.angel + 10));
             audio.Play();
-            float smokeShownDepth = -0.5f;
             Vector3 smokePosition = GameObject.FindGameObjectWithTag("smoke").transform.position;
-            smokePosition.z = smokeShownDepth;
+            smokePosition.z = -0.5f;
             GameObject.FindGameObjectWithTag("smoke").transform.position = smokePosition;
             Force.fire = true;
             yield return new WaitForSeconds(0.1f);
-            int smokeHiddenDepth = 100;
             Vector3 smokeHiddenPosition = GameObject.FindGameObjectWithTag("smoke").transform.position;
-            smokeHiddenPosition.z = smokeHiddenDepth;
+            smokeHiddenPosition.z = 100;
             GameObject.FindGameObjectWithTag("smoke").transform.position = smokeHiddenPosition;
         }
     }

@@ -70,8 +70,7 @@ public class Force : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isSet = true;
-        if (fire == isSet)
+        if (fire)
         {
             fire = false;
             rigidbody.useGravity = true;
@@ -82,9 +81,8 @@ public class Force : MonoBehaviour
         current = gameObject.transform.position.y;
         if (!(current >= previous))
         {
-            int zeroTilt = 0;
             Quaternion currentRotation = gameObject.transform.rotation;
-            currentRotation.z = zeroTilt;
+            currentRotation.z = 0;
             gameObject.transform.rotation = currentRotation;
         }
 
@@ -92,7 +90,7 @@ public class Force : MonoBehaviour
         float frame = Time.timeSinceLevelLoad * framesPerSecond;
         frame %= sprites_flying.Length;
         ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = sprites_flying[(int)frame];
-        if (destroyFlag == isSet)
+        if (destroyFlag)
         {
             StartCoroutine_Auto(delayDestroy());
         }
@@ -100,16 +98,14 @@ public class Force : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool isSet = true;
         if (!(GameObject.Find("Main Camera").transform.position.x >= 115))
         {
-            float followX = rigidbody.position.x;
             Vector3 cameraPosition = GameObject.Find("Main Camera").transform.position;
-            cameraPosition.x = followX;
+            cameraPosition.x = rigidbody.position.x;
             GameObject.Find("Main Camera").transform.position = cameraPosition;
         }
 
-        if (View.backward == isSet)
+        if (View.backward)
         {
             if (!RuntimeServices.EqualityOperator(rocky, null))
             {

@@ -75,41 +75,36 @@ public class LiveJet : MonoBehaviour
 
         if (star1 != null)
         {
-            float star1X = rockyFlying.rockyPosition.x + 3.5f;
             Vector3 star1Position = star1.transform.position;
-            star1Position.x = star1X;
+            star1Position.x = rockyFlying.rockyPosition.x + 3.5f;
             star1.transform.position = star1Position;
         }
 
         if (star2 != null)
         {
-            float star2X = rockyFlying.rockyPosition.x + 0.85f + 3.5f;
             Vector3 star2Position = star2.transform.position;
-            star2Position.x = star2X;
+            star2Position.x = rockyFlying.rockyPosition.x + 0.85f + 3.5f;
             star2.transform.position = star2Position;
         }
 
         if (star3 != null)
         {
-            float star3X = rockyFlying.rockyPosition.x + 1.7f + 3.5f;
             Vector3 star3Position = star3.transform.position;
-            star3Position.x = star3X;
+            star3Position.x = rockyFlying.rockyPosition.x + 1.7f + 3.5f;
             star3.transform.position = star3Position;
         }
 
         if (star4 != null)
         {
-            float star4X = rockyFlying.rockyPosition.x + 2.55f + 3.5f;
             Vector3 star4Position = star4.transform.position;
-            star4Position.x = star4X;
+            star4Position.x = rockyFlying.rockyPosition.x + 2.55f + 3.5f;
             star4.transform.position = star4Position;
         }
 
         if (star5 != null)
         {
-            float star5X = rockyFlying.rockyPosition.x + 3.4f + 3.5f;
             Vector3 star5Position = star5.transform.position;
-            star5Position.x = star5X;
+            star5Position.x = rockyFlying.rockyPosition.x + 3.4f + 3.5f;
             star5.transform.position = star5Position;
         }
 
