@@ -71,13 +71,12 @@ public class RockyFlying2 : MonoBehaviour {
 	}
 	public virtual void life () {
 		if (life1==null)  {
-			int rr = UnityEngine.Random.Range (1,6);
-			int x = rr;
-         if (x == 1) life1 = (GameObject)Instantiate (lifeP1, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity) ;     
-		 else if (x == 2)life1 = (GameObject)Instantiate (lifeP2, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
-	     else if (x == 3)life1 = (GameObject)Instantiate (lifeP3, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
-		 else if (x == 4)life1 = (GameObject)Instantiate (lifeP4, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
-		 else if (x == 5) life1 = (GameObject)Instantiate (lifeP5, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
+			int lifeNumber = UnityEngine.Random.Range (1,6);
+         if (lifeNumber == 1) life1 = (GameObject)Instantiate (lifeP1, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity) ;     
+		 else if (lifeNumber == 2)life1 = (GameObject)Instantiate (lifeP2, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
+	     else if (lifeNumber == 3)life1 = (GameObject)Instantiate (lifeP3, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
+		 else if (lifeNumber == 4)life1 = (GameObject)Instantiate (lifeP4, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
+		 else if (lifeNumber == 5) life1 = (GameObject)Instantiate (lifeP5, new Vector3 (gameObject.transform.position.x + lifePos, Random.Range (5, 1), 0), Quaternion.identity);
       }
 	} 
 	public virtual void speed () {
@@ -190,16 +189,15 @@ public class RockyFlying2 : MonoBehaviour {
 			
 		}
 	public virtual void createBallon () {
-		int rr = UnityEngine.Random.RandomRange (1,7);
+		int balloonNumber = UnityEngine.Random.RandomRange (1,7);
 		if (balllon1==null)  {
 			
-			int x=rr;
-		 if (x == 1) balllon1 = (GameObject)Instantiate (balllonP1, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity) ;     
-		 else if (x == 2)balllon1 = (GameObject)Instantiate (balllonP2, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
-		 else if (x == 3)balllon1 = (GameObject)Instantiate (balllonP3, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
-		 else if (x == 4)balllon1 = (GameObject)Instantiate (balllonP4, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
-		 else if (x == 5) balllon1 = (GameObject)Instantiate (balllonP5, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
-	     else if (x == 6) balllon1 = (GameObject)Instantiate (balllonP6, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
+		 if (balloonNumber == 1) balllon1 = (GameObject)Instantiate (balllonP1, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity) ;     
+		 else if (balloonNumber == 2)balllon1 = (GameObject)Instantiate (balllonP2, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
+		 else if (balloonNumber == 3)balllon1 = (GameObject)Instantiate (balllonP3, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
+		 else if (balloonNumber == 4)balllon1 = (GameObject)Instantiate (balllonP4, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
+		 else if (balloonNumber == 5) balllon1 = (GameObject)Instantiate (balllonP5, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
+	     else if (balloonNumber == 6) balllon1 = (GameObject)Instantiate (balllonP6, new Vector3 (gameObject.transform.position.x + sunPos, Random.Range (6, -3.5f), 0), Quaternion.identity);
       }
 	}
 	public virtual void OnCollisionEnter (Collision collision) {
